@@ -14,64 +14,10 @@ namespace AxTINYLib
         private TINYLib._DTiny ocx;
         private AxTINYLib.AxTinyEventMulticaster eventMulticaster;
         private ConnectionPointCookie cookie;
-        private EventHandler onTinyDisconnectEvent;
-        private EventHandler onTinyHIDDidconnectEvent;
 
-        public event EventHandler TinyDisconnect
-        {
-            add
-            {
-                EventHandler handler2;
-                EventHandler onTinyDisconnectEvent = this.onTinyDisconnectEvent;
-                do
-                {
-                    handler2 = onTinyDisconnectEvent;
-                    EventHandler handler3 = (EventHandler) Delegate.Combine(handler2, value);
-                    onTinyDisconnectEvent = Interlocked.CompareExchange<EventHandler>(ref this.onTinyDisconnectEvent, handler3, handler2);
-                }
-                while (onTinyDisconnectEvent != handler2);
-            }
-            remove
-            {
-                EventHandler handler2;
-                EventHandler onTinyDisconnectEvent = this.onTinyDisconnectEvent;
-                do
-                {
-                    handler2 = onTinyDisconnectEvent;
-                    EventHandler handler3 = (EventHandler) Delegate.Remove(handler2, value);
-                    onTinyDisconnectEvent = Interlocked.CompareExchange<EventHandler>(ref this.onTinyDisconnectEvent, handler3, handler2);
-                }
-                while (onTinyDisconnectEvent != handler2);
-            }
-        }
+        public event EventHandler TinyDisconnect;
 
-        public event EventHandler TinyHIDDidconnect
-        {
-            add
-            {
-                EventHandler handler2;
-                EventHandler onTinyHIDDidconnectEvent = this.onTinyHIDDidconnectEvent;
-                do
-                {
-                    handler2 = onTinyHIDDidconnectEvent;
-                    EventHandler handler3 = (EventHandler) Delegate.Combine(handler2, value);
-                    onTinyHIDDidconnectEvent = Interlocked.CompareExchange<EventHandler>(ref this.onTinyHIDDidconnectEvent, handler3, handler2);
-                }
-                while (onTinyHIDDidconnectEvent != handler2);
-            }
-            remove
-            {
-                EventHandler handler2;
-                EventHandler onTinyHIDDidconnectEvent = this.onTinyHIDDidconnectEvent;
-                do
-                {
-                    handler2 = onTinyHIDDidconnectEvent;
-                    EventHandler handler3 = (EventHandler) Delegate.Remove(handler2, value);
-                    onTinyHIDDidconnectEvent = Interlocked.CompareExchange<EventHandler>(ref this.onTinyHIDDidconnectEvent, handler3, handler2);
-                }
-                while (onTinyHIDDidconnectEvent != handler2);
-            }
-        }
+        public event EventHandler TinyHIDDidconnect;
 
         public AxTiny() : base("0ca5a93d-f6bd-4398-809a-9f767276ef77")
         {
@@ -231,17 +177,17 @@ namespace AxTINYLib
 
         internal void RaiseOnTinyDisconnect(object sender, EventArgs e)
         {
-            if (this.onTinyDisconnectEvent != null)
+            if (this.TinyDisconnect != null)
             {
-                this.onTinyDisconnectEvent(sender, e);
+                this.TinyDisconnect(sender, e);
             }
         }
 
         internal void RaiseOnTinyHIDDidconnect(object sender, EventArgs e)
         {
-            if (this.onTinyHIDDidconnectEvent != null)
+            if (this.TinyHIDDidconnect != null)
             {
-                this.onTinyHIDDidconnectEvent(sender, e);
+                this.TinyHIDDidconnect(sender, e);
             }
         }
 
