@@ -594,14 +594,12 @@ namespace AxTINYLib
 
         public virtual void TinyDisconnect()
         {
-            EventArgs e = new EventArgs();
-            this.parent.RaiseOnTinyDisconnect(this.parent, e);
+            this.parent.RaiseOnTinyDisconnect(this.parent, new EventArgs());
         }
 
         public virtual void TinyHIDDidconnect()
         {
-            EventArgs e = new EventArgs();
-            this.parent.RaiseOnTinyHIDDidconnect(this.parent, e);
+            this.parent.RaiseOnTinyHIDDidconnect(this.parent, new EventArgs());
         }
     }
 
