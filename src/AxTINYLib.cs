@@ -4,7 +4,6 @@ namespace AxTINYLib
     using System.ComponentModel;
     using System.Runtime.InteropServices;
     using System.Security.Permissions;
-    using System.Threading;
     using System.Windows.Forms;
     using TINYLib;
 
